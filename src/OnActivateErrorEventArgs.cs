@@ -1,0 +1,9 @@
+using Sage.AOF;
+
+namespace Sage.AOF
+{
+    /// <summary>
+    /// Raised when activation fails.
+    /// </summary>
+    public delegate void OnActivateErrorEventHandler(object sender, OnAgentErrorEventArgs e);
+}
