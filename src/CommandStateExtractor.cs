@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 using Sage.Messaging;
 using Sage.Diagnostics;
-using Sage.Reporting;
+using Sage.LS1.Messaging;
 
 namespace Sage.AOF {
 	public sealed class CommandStateExtractor {

@@ -1,9 +1,0 @@
-using Sage.AOF;
-
-namespace Sage.AOF
-{
-    /// <summary>
-    /// Raised when activation fails.
-    /// </summary>
-    public delegate void OnActivateErrorEventHandler(object sender, OnAgentErrorEventArgs e);
-}
