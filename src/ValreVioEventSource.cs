@@ -719,11 +719,9 @@ namespace Sage.AOF
         [NonEvent]
         internal void Dispose_Info(IWorkingSet workingSet, string message)
         {
-            // The message is passed through LogString before logging. Other Info wrappers further
-            // down pass message unchanged.
             this.Dispose_Info(
                 workingSet.LogString(),
-                message?.LogString() ?? ValreVioEventSource.nullValue);
+                message ?? ValreVioEventSource.nullValue);
         }
 
         [Event(EventId.Dispose_Enter, Level = EventLevel.Informational, Message = Messages.Dispose.Enter, Keywords = Keywords.Diagnostic)]
@@ -792,8 +790,7 @@ namespace Sage.AOF
         }
 
         /// <summary>
-        /// message goes through LogString when it is non-null and becomes "(null)" otherwise. Both
-        /// forms end up as a plain string field.
+        /// message is passed unchanged when it is non-null and becomes "(null)" otherwise.
         /// </summary>
         [NonEvent]
         internal void Contains_Info(IWorkingSet workingSet, string key, string message)
@@ -801,7 +798,7 @@ namespace Sage.AOF
             this.Contains_Info(
                 workingSet.LogString(),
                 key ?? ValreVioEventSource.nullValue,
-                message?.LogString() ?? ValreVioEventSource.nullValue);
+                message ?? ValreVioEventSource.nullValue);
         }
 
         /// <summary>
@@ -882,8 +879,8 @@ namespace Sage.AOF
         }
 
         /// <summary>
-        /// Info for the scoped contains. message follows the same LogString-or-"(null)" rule as the
-        /// unscoped Info wrapper.
+        /// Info for the scoped contains. message follows the same "(null)" rule as the unscoped Info
+        /// wrapper.
         /// </summary>
         [NonEvent]
         internal void ContainsInScope_Info(IWorkingSet workingSet, string key, WorkingSetScope scope, string message)
@@ -892,7 +889,7 @@ namespace Sage.AOF
                 workingSet.LogString(),
                 key ?? ValreVioEventSource.nullValue,
                 scope,
-                message?.LogString() ?? ValreVioEventSource.nullValue);
+                message ?? ValreVioEventSource.nullValue);
         }
 
         /// <summary>
@@ -919,13 +916,13 @@ namespace Sage.AOF
         [Event(EventId.ContainsInScope_Exception, Level = EventLevel.Informational,Message = Messages.ContainsInScope.Exception, Keywords = Keywords.Diagnostic)]
         internal void ContainsInScope_Exception(string workingSet, string key, WorkingSetScope scope, string exception)
         {
-            this.WriteEvent(EventId.ContainsInScope_Exception, workingSet, key ?? ValreVioEventSource.nullValue, scope, exception.LogString());
+            this.WriteEvent(EventId.ContainsInScope_Exception, workingSet, key ?? ValreVioEventSource.nullValue, scope, exception);
         }
 
         [Event(EventId.ContainsInScope_Info, Level = EventLevel.Informational,Message = Messages.ContainsInScope.Info, Keywords = Keywords.Diagnostic)]
         internal void ContainsInScope_Info(string workingSet, string key, WorkingSetScope scope, string message)
         {
-            this.WriteEvent(EventId.ContainsInScope_Info, workingSet.LogString(), key ?? ValreVioEventSource.nullValue, scope, message?.LogString() ?? ValreVioEventSource.nullValue);
+            this.WriteEvent(EventId.ContainsInScope_Info, workingSet, key ?? ValreVioEventSource.nullValue, scope, message ?? ValreVioEventSource.nullValue);
         }
 
 
@@ -1207,7 +1204,7 @@ namespace Sage.AOF
         [Event(EventId.UpdateValue_Info, Level = EventLevel.Informational,Message = Messages.UpdateValue.Info, Keywords = Keywords.Diagnostic)]
         internal void UpdateValue_Info(string workingSet, string key, string value, string message)
         {
-            this.WriteEvent(EventId.UpdateValue_Info, workingSet.LogString(), key ?? ValreVioEventSource.nullValue, value?.LogString() ?? ValreVioEventSource.nullValue, message ?? ValreVioEventSource.nullValue);
+            this.WriteEvent(EventId.UpdateValue_Info, workingSet, key ?? ValreVioEventSource.nullValue, value, message ?? ValreVioEventSource.nullValue);
         }
 
 
@@ -1474,19 +1471,19 @@ namespace Sage.AOF
         internal void SetValue_Exception(string workingSet, string key, string value, string exception)
         {
             this.WriteEvent(EventId.SetValue_Exception,
-                workingSet.LogString(),
+                workingSet,
                 key ?? ValreVioEventSource.nullValue,
-                value?.LogString() ?? ValreVioEventSource.nullValue,
-                exception.LogString());
+                value,
+                exception);
         }
 
         [Event(EventId.SetValue_Info, Level = EventLevel.Informational,Message = Messages.SetValue.Info, Keywords = Keywords.Diagnostic)]
         internal void SetValue_Info(string workingSet, string key, string value, string message)
         {
             this.WriteEvent(EventId.SetValue_Info,
-                workingSet.LogString(),
+                workingSet,
                 key ?? ValreVioEventSource.nullValue,
-                value?.LogString() ?? ValreVioEventSource.nullValue,
+                value,
                 message ?? ValreVioEventSource.nullValue);
         }
 
@@ -2569,25 +2566,25 @@ namespace Sage.AOF
         [Event(EventId.ClearAll_Enter, Level = EventLevel.Informational, Message = Messages.ClearAll.Enter, Keywords = Keywords.Diagnostic)]
         internal void ClearAll_Enter(string workingSet)
         {
-            this.WriteEvent(EventId.ClearAll_Enter, workingSet.LogString());
+            this.WriteEvent(EventId.ClearAll_Enter, workingSet);
         }
 
         [Event(EventId.ClearAll_Exit, Level = EventLevel.Informational, Message = Messages.ClearAll.Exit, Keywords = Keywords.Diagnostic)]
         internal void ClearAll_Exit(string workingSet)
         {
-            this.WriteEvent(EventId.ClearAll_Exit, workingSet.LogString());
+            this.WriteEvent(EventId.ClearAll_Exit, workingSet);
         }
 
         [Event(EventId.ClearAll_Exception, Level = EventLevel.Informational,Message = Messages.ClearAll.Exception, Keywords = Keywords.Diagnostic)]
         internal void ClearAll_Exception(string workingSet, string exception)
         {
-            this.WriteEvent(EventId.ClearAll_Exception, workingSet.LogString(), exception.LogString());
+            this.WriteEvent(EventId.ClearAll_Exception, workingSet, exception);
         }
 
         [Event(EventId.ClearAll_Info, Level = EventLevel.Informational,Message = Messages.ClearAll.Info, Keywords = Keywords.Diagnostic)]
         internal void ClearAll_Info(string workingSet, string message)
         {
-            this.WriteEvent(EventId.ClearAll_Info, workingSet.LogString(), message ?? ValreVioEventSource.nullValue);
+            this.WriteEvent(EventId.ClearAll_Info, workingSet, message ?? ValreVioEventSource.nullValue);
         }
 
         #endregion Infrastructure
