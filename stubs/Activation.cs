@@ -1,5 +1,6 @@
 // Stand-in for the outside Sage.Activation assembly, which no registry serves: creates a .NET type
-// by assembly and type name, loading the assembly by name or from a registered codebase folder.
+// by assembly and type name, loading the assembly by name or from a registered codebase folder
+// (its .dll, else its .exe).
 using System;
 using System.IO;
 using System.Reflection;
@@ -16,8 +17,12 @@ namespace Sage.Activation
 
         public static object CreateDotNetComponent(string assembly, string type, string codebase)
         {
-            string folder = PathRegistrar.ResolveUrl(codebase);
-            return Create(Assembly.LoadFrom(Path.Combine(folder, assembly + ".dll")), type);
+            string path = Path.Combine(PathRegistrar.ResolveUrl(codebase), assembly + ".dll");
+            if (!File.Exists(path))
+            {
+                path = Path.ChangeExtension(path, ".exe");
+            }
+            return Create(Assembly.LoadFrom(path), type);
         }
 
         private static object Create(Assembly assembly, string type)
