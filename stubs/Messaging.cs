@@ -192,7 +192,7 @@ namespace Sage.Messaging
             }
         }
 
-        public string Id
+        internal string Id
         {
             get { return _id; }
         }
@@ -222,7 +222,7 @@ namespace Sage.Messaging
             _value = value;
         }
 
-        public string Name
+        internal string Name
         {
             get { return _name; }
         }
