@@ -108,14 +108,18 @@ namespace Sage.AOF
 				// Machine scope picks the AppDomain table here; ValidateScope below rejects it
 				// before anything is added.
 				Hashtable list = scope == WorkingSetScope.Local ? _localValues : _AppDomainValues;
-				// An existing key makes this call return silently, so ValidateInsertParameters
-				// never reports a duplicate on this path.
+				// An existing key goes to ValidateInsertParameters, which reports the duplicate (or
+				// the Machine scope) instead of dropping the new value.
 				if (!list.ContainsKey(key))
 				{
 					ValidateInsertParameters(key, newValue, scope);
 					MakeSureTheValueIsNotATrasparentProxy(newValue);
 					ValidateScope(scope);
 					list.Add(key, newValue);
+				}
+				else
+				{
+					ValidateInsertParameters(key, newValue, scope);
 				}
 			}
 		}
@@ -141,15 +145,18 @@ namespace Sage.AOF
 		/// <param name="scope"></param>
 		public void SetValue(string key, object newValue, WorkingSetScope scope)
 		{
-			// Contains and the write take the lock separately, so another caller can add or remove
-			// the key between them.
-			if (Contains(key, scope))
+			// Contains and the write run under one lock, so no other caller can add or remove the
+			// key between them.
+			lock (_AppDomainValues)
 			{
-				UpdateValue(key, newValue, scope);
-			}
-			else
-			{
-				AddValue(key, newValue, scope);
+				if (Contains(key, scope))
+				{
+					UpdateValue(key, newValue, scope);
+				}
+				else
+				{
+					AddValue(key, newValue, scope);
+				}
 			}
 		}
 
@@ -161,13 +168,16 @@ namespace Sage.AOF
 		public void SetValue(string key, object newValue)
 		{
 			// Updates whichever scope holds the key, Local first; a new key always goes to Local.
-			if (Contains(key))
+			lock (_AppDomainValues)
 			{
-				UpdateValue(key, newValue);
-			}
-			else
-			{
-				AddValue(key, newValue);
+				if (Contains(key))
+				{
+					UpdateValue(key, newValue);
+				}
+				else
+				{
+					AddValue(key, newValue);
+				}
 			}
 		}
 
@@ -362,11 +372,14 @@ namespace Sage.AOF
 			}
 			else if (scope == WorkingSetScope.AppDomain)
 			{
-				if (_appDomainMessageBoard == null)
+				lock (_AppDomainValues)
 				{
-					_appDomainMessageBoard = MessageBoardFactory.Make();
+					if (_appDomainMessageBoard == null)
+					{
+						_appDomainMessageBoard = MessageBoardFactory.Make();
+					}
+					returnValue = _appDomainMessageBoard;
 				}
-				returnValue = _appDomainMessageBoard;
 			}
 			else
 			{
@@ -465,57 +478,64 @@ namespace Sage.AOF
 
 			MakeSureTheValueIsNotATrasparentProxy(newValue);
 			
-			// A null table means no scope was given, so the key is looked up in Local then
-			// AppDomain.
-			if (list == null)
+			lock (_AppDomainValues)
 			{
-				list = GetListWithKey(key);
-			}
-			else if (!list.Contains(key))
-			{
-				// A scope was given but lacks the key; clearing the table makes it fall through to
-				// the not-found error.
-				list = null;
-			}
+				// A null table means no scope was given, so the key is looked up in Local then
+				// AppDomain.
+				if (list == null)
+				{
+					list = GetListWithKey(key);
+				}
+				else if (!list.Contains(key))
+				{
+					// A scope was given but lacks the key; clearing the table makes it fall through to
+					// the not-found error.
+					list = null;
+				}
 
-			if (list == null)
-			{
-				var exceptionMessage = string.Format(Thread.CurrentThread.CurrentCulture,
-					"The key: {0}, does not exist in the WorkingSet", key);
-				EventLogger.WriteMessage(GetType().Name, exceptionMessage, MessageType.Error);
-				throw new ArgumentException(exceptionMessage, "key");
-			}
+				if (list == null)
+				{
+					var exceptionMessage = string.Format(Thread.CurrentThread.CurrentCulture,
+						"The key: {0}, does not exist in the WorkingSet", key);
+					EventLogger.WriteMessage(GetType().Name, exceptionMessage, MessageType.Error);
+					throw new ArgumentException(exceptionMessage, "key");
+				}
 
-			// The write is not under the lock, even when the table is the shared one.
-			var returnvalue = list[key];
-			list[key] = newValue;
-			return returnvalue;
+				// The lookup and the write are under the lock, so no other caller changes the
+				// shared table between them.
+				var returnvalue = list[key];
+				list[key] = newValue;
+				return returnvalue;
+			}
 		}
 
 		private object InternalRemoveValue(string key, Hashtable list)
 		{
 			ArgumentValidator.ValidateNonEmptyString(key, "key", "WorkingSet");
 			
-			if (list == null)
+			lock (_AppDomainValues)
 			{
-				list = GetListWithKey(key);
-			}
-			else if (!list.Contains(key))
-			{
-				list = null;
-			}
+				if (list == null)
+				{
+					list = GetListWithKey(key);
+				}
+				else if (!list.Contains(key))
+				{
+					list = null;
+				}
 
-			if (list == null)
-			{
-				var exceptionMessage = string.Format(Thread.CurrentThread.CurrentCulture,
-					"The key: {0}, does not exist in the WorkingSet", key);
-				EventLogger.WriteMessage(GetType().Name, exceptionMessage, MessageType.Error);
-				throw new ArgumentException(exceptionMessage, "key");
-			}
+				if (list == null)
+				{
+					var exceptionMessage = string.Format(Thread.CurrentThread.CurrentCulture,
+						"The key: {0}, does not exist in the WorkingSet", key);
+					EventLogger.WriteMessage(GetType().Name, exceptionMessage, MessageType.Error);
+					throw new ArgumentException(exceptionMessage, "key");
+				}
 
-			var returnValue = list[key];
-			list.Remove(key);
-			return returnValue;
+				var returnValue = list[key];
+				list.Remove(key);
+				return returnValue;
+			}
 		}
 
 		private object InternalGetValue(string key, Hashtable list)

@@ -169,8 +169,8 @@ namespace Sage.AOF
 
 					// A null key makes Hashtable.ContainsKey throw ArgumentNullException before
 					// the key validation below runs. If the key already exists, the stored value
-					// is left unchanged and only an info entry is logged; no exception is raised
-					// at this point.
+					// is left unchanged, and ValidateInsertParameters reports the duplicate (or
+					// the Machine scope) with ArgumentException.
 					if (!list.ContainsKey(key))
 					{
 						// Rejects an empty key and a null value, so a stored value is never null.
@@ -187,6 +187,7 @@ namespace Sage.AOF
 					{
 						ValreVioEventSource.Log.AddValueInScope_Info(
 							this, key, newValue, scope, "value not added");
+						ValidateInsertParameters(key, newValue, scope);
 					}
 					
 				}
@@ -251,23 +252,26 @@ namespace Sage.AOF
 			try
 			{
 				ValreVioEventSource.Log.SetValueInScope_Info(this, key, newValue, scope,
-					"SetValue is checking for key, then updating or adding without locking");
+					"SetValue is checking for key, then updating or adding under the lock");
 
 				// Checks the requested scope only. If the key exists it is replaced, otherwise it
 				// is added to that same scope.
-				if (Contains(key, scope))
+				lock (_AppDomainValues)
 				{
-					ValreVioEventSource.Log.SetValueInScope_Info(this, key, newValue, scope,
-						"updating the value because scope contains the key");
+					if (Contains(key, scope))
+					{
+						ValreVioEventSource.Log.SetValueInScope_Info(this, key, newValue, scope,
+							"updating the value because scope contains the key");
 
-					UpdateValue(key, newValue, scope);
-				}
-				else
-				{
-					ValreVioEventSource.Log.SetValueInScope_Info(this, key, newValue, scope,
-						"adding the value because scope does not contain the key");
+						UpdateValue(key, newValue, scope);
+					}
+					else
+					{
+						ValreVioEventSource.Log.SetValueInScope_Info(this, key, newValue, scope,
+							"adding the value because scope does not contain the key");
 					
-					AddValue(key, newValue, scope);
+						AddValue(key, newValue, scope);
+					}
 				}
 			}
 			catch (Exception e)
@@ -295,24 +299,27 @@ namespace Sage.AOF
 			try
 			{
 				ValreVioEventSource.Log.SetValue_Info(this, key, newValue,
-					"SetValue is checking for key, then updating or adding without locking");
+					"SetValue is checking for key, then updating or adding under the lock");
 
 				// Contains(key) searches both scopes. If the key exists only in AppDomain, the
 				// AppDomain value is replaced. If it exists in neither scope, the value is added
 				// to Local.
-				if (Contains(key))
+				lock (_AppDomainValues)
 				{
-					ValreVioEventSource.Log.SetValue_Info(this, key, newValue,
-						"updating the value because WorkingSet contains the key");
+					if (Contains(key))
+					{
+						ValreVioEventSource.Log.SetValue_Info(this, key, newValue,
+							"updating the value because WorkingSet contains the key");
 
-					UpdateValue(key, newValue);
-				}
-				else
-				{
-					ValreVioEventSource.Log.SetValue_Info(this, key, newValue,
-						"adding the value because WorkingSet does not contain the key");
+						UpdateValue(key, newValue);
+					}
+					else
+					{
+						ValreVioEventSource.Log.SetValue_Info(this, key, newValue,
+							"adding the value because WorkingSet does not contain the key");
 
-					AddValue(key, newValue);
+						AddValue(key, newValue);
+					}
 				}
 			}
 			catch (Exception e)
@@ -726,11 +733,14 @@ namespace Sage.AOF
 			}
 			else if (scope == WorkingSetScope.AppDomain)
 			{
-				if (_appDomainMessageBoard == null)
+				lock (_AppDomainValues)
 				{
-					_appDomainMessageBoard = MessageBoardFactory.Make();
+					if (_appDomainMessageBoard == null)
+					{
+						_appDomainMessageBoard = MessageBoardFactory.Make();
+					}
+					retVal = _appDomainMessageBoard;
 				}
-				retVal = _appDomainMessageBoard;
 			}
 			else
 			{
@@ -854,39 +864,42 @@ namespace Sage.AOF
 
 				// After this step the list either holds the key, or is null and leads to the "does
 				// not exist" exception below.
-				if (list == null)
+				lock (_AppDomainValues)
 				{
-					// list was not provided
-					list = GetListWithKey(key);
-					ValreVioEventSource.Log.InternalUpdateValue_Info(this, key, newValue, list,
-						((list != null) ? "the key was found in the hashtable" : "the key was not found in either hashtable"));
-				}
-				else if (!list.Contains(key))
-				{
-					// list provided does not contain the key provided
-					list = null;
-					ValreVioEventSource.Log.InternalUpdateValue_Info(this, key, newValue, list,
-						"the hashtable does not contain the key");
-				}
+					if (list == null)
+					{
+						// list was not provided
+						list = GetListWithKey(key);
+						ValreVioEventSource.Log.InternalUpdateValue_Info(this, key, newValue, list,
+							((list != null) ? "the key was found in the hashtable" : "the key was not found in either hashtable"));
+					}
+					else if (!list.Contains(key))
+					{
+						// list provided does not contain the key provided
+						list = null;
+						ValreVioEventSource.Log.InternalUpdateValue_Info(this, key, newValue, list,
+							"the hashtable does not contain the key");
+					}
 
-				if (list == null)
-				{
-					// no key/list pair was found
-					string message = string.Format(
-						System.Threading.Thread.CurrentThread.CurrentCulture,
-						"The key: {0}, does not exist in the WorkingSet",
-						key);
-					EventLogger.WriteMessage(this.GetType().Name, message, MessageType.Error);
-					throw new ArgumentException(message, "key");
-				}
+					if (list == null)
+					{
+						// no key/list pair was found
+						string message = string.Format(
+							System.Threading.Thread.CurrentThread.CurrentCulture,
+							"The key: {0}, does not exist in the WorkingSet",
+							key);
+						EventLogger.WriteMessage(this.GetType().Name, message, MessageType.Error);
+						throw new ArgumentException(message, "key");
+					}
 
-				ValreVioEventSource.Log.InternalUpdateValue_Info(this, key, newValue, list,
-					"the hashtable is being read and then written without a lock");
+					ValreVioEventSource.Log.InternalUpdateValue_Info(this, key, newValue, list,
+						"the hashtable is being read and then written under the lock");
 				
-				// The old value is read before it is overwritten so it can be returned to the
-				// caller.
-				retVal = list[key];
-				list[key] = newValue;
+					// The old value is read before it is overwritten so it can be returned to the
+					// caller.
+					retVal = list[key];
+					list[key] = newValue;
+				}
 			}
 			catch (Exception e)
 			{
@@ -913,43 +926,46 @@ namespace Sage.AOF
 			{
 				ArgumentValidator.ValidateNonEmptyString(key, "key", "WorkingSet");
 
-				if (list == null)
+				lock (_AppDomainValues)
 				{
-					// list was not provided
-					list = GetListWithKey(key);
-					ValreVioEventSource.Log.InternalRemoveValue_Info(this, key, list,
-						"Hashtable argument was null, new Hashtable value selected by GetListWithKey");
-				}
-				else if (!list.Contains(key))
-				{
-					// list provided does not contain the key provided
-					ValreVioEventSource.Log.InternalRemoveValue_Info(this, key, list,
-						"key not found in Hashtable");
-					list = null;
-				}
-				else
-				{
-					ValreVioEventSource.Log.InternalRemoveValue_Info(this, key, list,
-						"key found in Hashtable, however no lock is taken to ensure it will be there when trying to remove it");
-				}
+					if (list == null)
+					{
+						// list was not provided
+						list = GetListWithKey(key);
+						ValreVioEventSource.Log.InternalRemoveValue_Info(this, key, list,
+							"Hashtable argument was null, new Hashtable value selected by GetListWithKey");
+					}
+					else if (!list.Contains(key))
+					{
+						// list provided does not contain the key provided
+						ValreVioEventSource.Log.InternalRemoveValue_Info(this, key, list,
+							"key not found in Hashtable");
+						list = null;
+					}
+					else
+					{
+						ValreVioEventSource.Log.InternalRemoveValue_Info(this, key, list,
+							"key found in Hashtable, and the lock keeps it there until it is removed");
+					}
 
-				if (list == null)
-				{
-					// no key/list pair was found
-					string message = string.Format(
-						System.Threading.Thread.CurrentThread.CurrentCulture,
-						"The key: {0}, does not exist in the WorkingSet",
-						key);
-					EventLogger.WriteMessage(this.GetType().Name, message, MessageType.Error);
-					throw new ArgumentException(message, "key");
-				}
+					if (list == null)
+					{
+						// no key/list pair was found
+						string message = string.Format(
+							System.Threading.Thread.CurrentThread.CurrentCulture,
+							"The key: {0}, does not exist in the WorkingSet",
+							key);
+						EventLogger.WriteMessage(this.GetType().Name, message, MessageType.Error);
+						throw new ArgumentException(message, "key");
+					}
 
-				ValreVioEventSource.Log.InternalRemoveValue_Info(this, key, list,
-					"Hashtable is read and then modified without taking a lock");
+					ValreVioEventSource.Log.InternalRemoveValue_Info(this, key, list,
+						"Hashtable is read and then modified under the lock");
 				
-				// The value is read before Remove so it can be returned.
-				retVal = list[key];
-				list.Remove(key);
+					// The value is read before Remove so it can be returned.
+					retVal = list[key];
+					list.Remove(key);
+				}
 			}
 			catch (Exception e)
 			{

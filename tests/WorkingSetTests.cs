@@ -61,12 +61,19 @@ namespace Tests
         [Theory]
         [InlineData(typeof(WorkingSet))]
         [InlineData(typeof(WorkingSetV2))]
-        public void AddValueLeavesAnExistingKeyAlone(Type type)
+        public void AddValueRejectsAnExistingKey(Type type)
         {
             IWorkingSet set = (IWorkingSet)Activator.CreateInstance(type);
+            set.ClearAll();
             set.AddValue("Key", "first");
-            set.AddValue("Key", "second");
+            ArgumentException error = Assert.Throws<ArgumentException>(() => set.AddValue("Key", "second"));
+            Assert.Contains("Key", error.Message);
             Assert.Equal("first", set.GetValue("Key"));
+
+            set.AddValue("Shared", "first", WorkingSetScope.AppDomain);
+            error = Assert.Throws<ArgumentException>(() => set.AddValue("Shared", "second", WorkingSetScope.Machine));
+            Assert.StartsWith("Machine scope is not supported", error.Message);
+            set.ClearAll();
         }
     }
 }

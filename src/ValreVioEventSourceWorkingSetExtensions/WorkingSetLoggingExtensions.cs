@@ -40,7 +40,12 @@ namespace Sage.AOF.ValreVioEventSourceWorkingSetExtensions
         public static string LogString(this Hashtable hashtable)
         {
             // Lists every key with its value's type and hash code, so a null value throws here.
-            return string.Format("{0}[ Count: {1}, Keys(Type, HashCode): {2} ]", "Hashtable", hashtable.Count, string.Join(", ", GetHashtableItems(hashtable)));
+            // The table is locked while it is read, as the working set locks its shared table for
+            // every write.
+            lock (hashtable)
+            {
+                return string.Format("{0}[ Count: {1}, Keys(Type, HashCode): {2} ]", "Hashtable", hashtable.Count, string.Join(", ", GetHashtableItems(hashtable)));
+            }
         }
 
         static IEnumerable<string> GetHashtableItems(Hashtable hashtable)
