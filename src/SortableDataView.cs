@@ -43,16 +43,18 @@ namespace Sage.AOF
 
 			object parentID = parentRow[parentIDColumnName];
 			string viewFilter = null;
-			// String and DateTime keys need quotes in the filter expression. Embedded single
-			// quotes are doubled, so "O'Brien" becomes 'O''Brien'.
+			// String, DateTime and Guid keys need quotes in the filter expression. Embedded single
+			// quotes are doubled, so "O'Brien" becomes 'O''Brien'. Other keys are written in the
+			// invariant culture, which the filter syntax reads.
 			if( childTable.Columns[parentIDColumnNameInChildTable].DataType.Equals(System.Type.GetType("System.String")) ||
-				childTable.Columns[parentIDColumnNameInChildTable].DataType.Equals(System.Type.GetType("System.DateTime")) )
+				childTable.Columns[parentIDColumnNameInChildTable].DataType.Equals(System.Type.GetType("System.DateTime")) ||
+				childTable.Columns[parentIDColumnNameInChildTable].DataType.Equals(System.Type.GetType("System.Guid")) )
 			{
 				viewFilter = string.Format("{0} = '{1}'", parentIDColumnNameInChildTable, parentID.ToString().Replace("'", "''"));
 			}
 			else
 			{
-				viewFilter = string.Format("{0} = {1}", parentIDColumnNameInChildTable, parentID.ToString());
+				viewFilter = string.Format("{0} = {1}", parentIDColumnNameInChildTable, Convert.ToString(parentID, CultureInfo.InvariantCulture));
 			}
 			DataView childView = new DataView(childTable, viewFilter, sort, rowState);
 			_view = childView;

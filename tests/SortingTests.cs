@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using Sage.AOF;
 using Xunit;
@@ -114,6 +115,27 @@ namespace Tests
             SortableDataView view = new SortableDataView(teams.Rows[0], "Code", "People", "Team", "Name DESC", DataViewRowState.CurrentRows);
 
             Assert.Equal(new[] { 1, 3 }, Ids(view));
+
+            Guid code = Guid.NewGuid();
+            teams.Columns.Add("Key", typeof(Guid));
+            teams.Columns.Add("Share", typeof(decimal));
+            teams.Rows[0]["Key"] = code;
+            teams.Rows[0]["Share"] = 1.5m;
+            people.Columns.Add("TeamKey", typeof(Guid));
+            people.Columns.Add("Share", typeof(decimal));
+            people.Rows[3]["TeamKey"] = code;
+            people.Rows[3]["Share"] = 1.5m;
+            Assert.Equal(new[] { 4 }, Ids(new SortableDataView(teams.Rows[0], "Key", "People", "TeamKey", null, DataViewRowState.CurrentRows)));
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                Assert.Equal(new[] { 4 }, Ids(new SortableDataView(teams.Rows[0], "Share", "People", "Share", null, DataViewRowState.CurrentRows)));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }
