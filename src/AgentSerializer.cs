@@ -3,6 +3,7 @@ using System.Xml;
 using System.IO;
 using System.Reflection;
 using System.ComponentModel;
+using System.Security;
 using System.Text;
 using System.Threading;
 using Sage.Activation;
@@ -82,8 +83,9 @@ namespace Sage.AOF
 			}
 
 			// Only a ComponentInfo directly under that Component supplies property values and, for
-			// composites, sub-agents.
-			componentInfo = activationInfo.SelectSingleNode("child::ComponentInfo");
+			// composites, sub-agents. Without a created agent there is nothing to configure, and
+			// null is returned.
+			componentInfo = (agent == null) ? null : activationInfo.SelectSingleNode("child::ComponentInfo");
 			if (componentInfo != null)
 			{
 				ApplyConfigurationToAgent(agent, componentInfo);
@@ -122,12 +124,12 @@ namespace Sage.AOF
 		private static string SerializeAgentActivationInfo(IAgent agent)
 		{
                         // Codebase is the assembly's folder in registered-path form, wrapped in
-                        // square brackets. Values are inserted as they are.
+                        // square brackets and escaped for the XML attribute.
                         const string BEGIN = "<Component ActivationType='DOT_NET' Assembly='{0}' Type='{1}' Codebase='[{2}]' >";
 			string[] replacements =
 				{ agent.GetType().Assembly.GetName().Name, 
 			    agent.GetType().FullName, 
-			    PathRegistrar.RegisteredPathFromUrl(Path.GetDirectoryName(agent.GetType().Assembly.Location)) };
+			    SecurityElement.Escape(PathRegistrar.RegisteredPathFromUrl(Path.GetDirectoryName(agent.GetType().Assembly.Location))) };
 
 			return string.Format(Thread.CurrentThread.CurrentCulture, BEGIN, replacements);
 		}
@@ -178,9 +180,9 @@ namespace Sage.AOF
 					}
 					// Values are converted with the current thread culture, and Deserialize uses
 					// the same culture. Numbers and dates round-trip reliably only under one
-					// culture.
+					// culture. The text is escaped for the XML attribute.
 					props.Append(string.Format(Thread.CurrentThread.CurrentCulture, "{0}='{1}' ",
-									   property.Name, Convert.ToString(property.GetValue(agent, null), Thread.CurrentThread.CurrentCulture)));
+									   property.Name, SecurityElement.Escape(Convert.ToString(property.GetValue(agent, null), Thread.CurrentThread.CurrentCulture))));
 				}
 			}
 

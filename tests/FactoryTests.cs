@@ -18,13 +18,13 @@ namespace Tests
         [Fact]
         public void AnAgentAndACompositeRoundTripThroughXml()
         {
-            CompositeAgent composite = new CompositeAgent { InstanceName = "Pipeline" };
+            CompositeAgent composite = new CompositeAgent { InstanceName = "Ann's <pipeline> & co" };
             composite.AddAgent(new GreeterAgent { Salutation = "Hi" });
             composite.AddAgent(new EchoAgent { Times = 3 });
 
             CompositeAgent copy = (CompositeAgent)AgentSerializer.Deserialize(AgentSerializer.Serialize(composite));
 
-            Assert.Equal("Pipeline", copy.InstanceName);
+            Assert.Equal("Ann's <pipeline> & co", copy.InstanceName);
             Assert.Equal(new[] { typeof(GreeterAgent), typeof(EchoAgent) }, new[] { copy.SubAgents[0].GetType(), copy.SubAgents[1].GetType() });
             Assert.Equal("Hi, Ann Hi, Ann Hi, Ann", Greet(copy));
         }
