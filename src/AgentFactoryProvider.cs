@@ -65,7 +65,9 @@ namespace Sage.AOF
 
 				if (Directory.Exists(localPath))
 				{
-					_agentFactoryCreators = new Hashtable();
+					// The table is kept only once every file has loaded, so a failed load is
+					// tried again on the next call.
+					Hashtable agentFactoryCreators = new Hashtable();
 					// Every *.xml file in the folder is read. Each AgentFactory element under an
 					// AgentFactories element becomes a creator keyed by its Name. A Name repeated
 					// anywhere makes Hashtable.Add throw ArgumentException. A missing Assembly or
@@ -82,9 +84,10 @@ namespace Sage.AOF
 							string typeName = iterator.Current.GetAttribute("Type", string.Empty);
 							string assemblyCodebase = iterator.Current.GetAttribute("Codebase", string.Empty);
 							AgentFactoryCreator creator = new AgentFactoryCreator(assemblyName, typeName, assemblyCodebase);
-							_agentFactoryCreators.Add(factoryName, creator);
+							agentFactoryCreators.Add(factoryName, creator);
 						}
 					}
+					_agentFactoryCreators = agentFactoryCreators;
 				}
 				else
 				{

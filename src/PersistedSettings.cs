@@ -42,13 +42,13 @@ namespace Sage.AOF{
 			bool returnValue = false;
 			try
 			{
-				// Any exception from the settings store is swallowed and counts as a null load;
-				// failure shows only through the return value.
+				// Any exception from the settings store is swallowed; failure shows only through
+				// the return value, and Data keeps its value.
 				this._data = (T)this._settings.Load(_settingsCoordinatorFileName,typeof(T), true);
 			}
 			catch(Exception)
 			{
-				this._data = default(T);
+				return false;
 			}
 
 			returnValue = this._data != null;

@@ -1348,8 +1348,7 @@ namespace Sage.AOF
         }
 
         /// <summary>
-        /// This Info wrapper formats the table with ToString, not LogString, so its text differs
-        /// from the other InternalUpdateValue events.
+        /// Like the other InternalUpdateValue events, the table is formatted through LogString.
         /// </summary>
         [NonEvent]
         internal void InternalUpdateValue_Info(IWorkingSet workingSet, string key, object value, Hashtable hashtable, string message)
@@ -1358,7 +1357,7 @@ namespace Sage.AOF
                 workingSet.LogString(),
                 key ?? ValreVioEventSource.nullValue,
                 value?.LogString() ?? ValreVioEventSource.nullValue,
-                hashtable?.ToString() ?? ValreVioEventSource.nullValue,
+                hashtable?.LogString() ?? ValreVioEventSource.nullValue,
                 message ?? ValreVioEventSource.nullValue);
         }
 
