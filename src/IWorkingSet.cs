@@ -14,7 +14,7 @@ namespace Sage.AOF
         bool Contains(string key);
         bool Contains(string key, WorkingSetScope scope);
         /// <summary>
-        /// Adding a key that already exists is silently ignored rather than throwing.
+        /// Adding a key that already exists in the scope throws ArgumentException.
         /// </summary>
         void AddValue(string key, object newValue, WorkingSetScope scope);
         void AddValue(string key, object newValue);
