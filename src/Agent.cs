@@ -292,7 +292,7 @@ namespace Sage.AOF
                 return false;
             }
 
-            return testType.FullName == type ? true : WalkTypeMatch(testType.BaseType, type);
+            return testType.FullName == type || WalkTypeMatch(testType.BaseType, type);
         }
 
 

@@ -89,12 +89,9 @@ namespace Sage.AOF
 		/// <returns>Fresh agent instance.</returns>
 		public IAgent GetAgent(string agentId)
 		{
-			IAgent returnValue = null;
-
 			// GetString returns null when there is no resource with that id.
 			string serializedAgent = Resources.GetString(agentId);
-			returnValue = AgentSerializer.Deserialize(serializedAgent);
-			return returnValue;
+			return AgentSerializer.Deserialize(serializedAgent);
 		}
 
 		public void Dispose()

@@ -46,9 +46,9 @@ namespace Sage.AOF
 			// String, DateTime and Guid keys need quotes in the filter expression. Embedded single
 			// quotes are doubled, so "O'Brien" becomes 'O''Brien'. Other keys are written in the
 			// invariant culture, which the filter syntax reads.
-			if( childTable.Columns[parentIDColumnNameInChildTable].DataType.Equals(System.Type.GetType("System.String")) ||
-				childTable.Columns[parentIDColumnNameInChildTable].DataType.Equals(System.Type.GetType("System.DateTime")) ||
-				childTable.Columns[parentIDColumnNameInChildTable].DataType.Equals(System.Type.GetType("System.Guid")) )
+			if( childTable.Columns[parentIDColumnNameInChildTable].DataType.Equals(typeof(string)) ||
+				childTable.Columns[parentIDColumnNameInChildTable].DataType.Equals(typeof(DateTime)) ||
+				childTable.Columns[parentIDColumnNameInChildTable].DataType.Equals(typeof(Guid)) )
 			{
 				viewFilter = string.Format("{0} = '{1}'", parentIDColumnNameInChildTable, parentID.ToString().Replace("'", "''"));
 			}
@@ -156,7 +156,7 @@ namespace Sage.AOF
 			// sort the array - Comparer's used.
 			MergeSort ms = new MergeSort();
 			// MergeSort is given a descending flag, so true means descending.
-			ms.DoSort(pairsArray, _listSortDirection == ListSortDirection.Ascending ? false : true, comparer);
+			ms.DoSort(pairsArray, _listSortDirection == ListSortDirection.Descending, comparer);
 
 			// From the sorted entries, create the sorted
 			// array of DataRowViews

@@ -219,10 +219,7 @@ namespace Sage.AOF
 			try
 			{
 				ValreVioEventSource.Log.AddValue_Info(this, key, newValue,
-					"AddValue(string, object) " +
-					"invoking AddValue(string, object, WorkingSetScope)" +
-					" " +
-					"with WorkingSetScope.Local");
+					"AddValue(string, object) invoking AddValue(string, object, WorkingSetScope) with WorkingSetScope.Local");
 
 				AddValue(key, newValue, WorkingSetScope.Local);
 
